@@ -16,12 +16,17 @@ namespace SelvoVan.CommonControls
             get
             {
                 int value;
-                return int.TryParse(Text, out value) ? Math.Max(MinValue, Math.Min(MaxValue, value)) : int.MinValue;
+                return int.TryParse(Text, out value) ? Clamp(value) : int.MinValue;
             }
             set
             {
-                Text = value == int.MinValue ? "" : Math.Max(MinValue, Math.Min(MaxValue, value)).ToString();
+                Text = value == int.MinValue ? "" : Clamp(value).ToString();
             }
+        }
+
+        private int Clamp(int value)
+        {
+            return Math.Max(MinValue, Math.Min(MaxValue, value));
         }
     }
 }
